@@ -24,7 +24,6 @@ namespace IngameDebugConsole
     {
         public static void ExecuteCommand(string command)
         {
-            command = command.Trim();
             var method = typeof(DebugLogConsole).Assembly.GetTypes()
                 .SelectMany(t => t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                 .FirstOrDefault(m => m.GetCustomAttributes<ConsoleMethodAttribute>().Any(a => a.command == command));

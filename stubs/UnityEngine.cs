@@ -60,7 +60,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static HashSet<KeyCode> held = new HashSet<KeyCode>(), released = new HashSet<KeyCode>();
+        public static HashSet<KeyCode> held = new(), released = new();
         public static bool mouseDown;
         public static Vector3 mousePosition;
 
@@ -73,10 +73,10 @@ namespace UnityEngine
 
     public class GameObject
     {
-        public static List<GameObject> scene = new List<GameObject>();
+        public static List<GameObject> scene = new();
         public string name;
         public Transform transform;
-        internal List<Component> components = new List<Component>();
+        internal List<Component> components = new();
 
         public GameObject(string name)
         {
