@@ -18,9 +18,7 @@ namespace dordenix
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
-				Vector3 mouseWindowPositionVector3 = Input.mousePosition;
-				mOnMouseDown?.Invoke(mouseWindowPositionVector3);
-
+				mOnMouseDown?.Invoke(Input.mousePosition);
 			}
 		}
 
