@@ -72,21 +72,21 @@ namespace dordenix
 				{
 					int index = 0;
 
-					var flag = true;
+					var matches = true;
 
 					foreach (var item in list)
 					{
 						if (item != PRESS_KEY[index])
 						{
-							flag = false;
+							matches = false;
 							break;
 						}
 						index++;
 					}
 					if (debug)
-						print(flag);
+						print(matches);
 
-					if (flag)
+					if (matches)
 					{
 						// The popup is toggled by size: exactly 75x75 means shown, so it goes to
 						// zero; any other size becomes 75x75.
